@@ -69,7 +69,9 @@ namespace WindowsFormsApplication1
             // leaves DefaultColors untouched.
             DWM.DwmpGetColorizationParameters(out DefaultColors);
             ReadColorization();
-            
+            // Keeps the white panel out of the glass frame from the start, not only after a
+            // composition change.
+            ExcludeControlFromAeroGlass(panel1);
            
          }
 
